@@ -434,7 +434,7 @@ public class ManagerNew : MonoBehaviour
             HandlingLevelText.text = "Lv1";
             HandlingPreviosText.text = "300";
             HandlingNextText.text = "320";
-            HandlingPriceText.text = "700";
+            HandlingPriceText.text = "600";
             currentHandle = 30;
         }
         else if (PlayerPrefs.GetInt("UpgradeHandlingCar1") == 1)
