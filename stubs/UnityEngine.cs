@@ -329,7 +329,8 @@ namespace UnityEngine
         /// <summary>Runs frames for the given seconds of game time.</summary>
         public static void Run(float seconds)
         {
-            for (int frame = 0; frame < Math.Round(seconds / FrameStep); frame++)
+            int frames = (int)Math.Round(seconds / FrameStep);
+            for (int frame = 0; frame < frames; frame++)
             {
                 Frame();
             }
