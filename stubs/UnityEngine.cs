@@ -214,10 +214,15 @@ namespace UnityEngine
             }
         }
 
+        static void Save()
+        {
+            File.WriteAllLines(file, values.Select(pair => pair.Key + "=" + pair.Value));
+        }
+
         static void Set(string key, string value)
         {
             Values[key] = value;
-            File.WriteAllLines(file, values.Select(pair => pair.Key + "=" + pair.Value));
+            Save();
         }
 
         public static int GetInt(string key)
@@ -243,7 +248,7 @@ namespace UnityEngine
         public static void DeleteAll()
         {
             Values.Clear();
-            File.WriteAllLines(file, new string[0]);
+            Save();
         }
     }
 
