@@ -2029,10 +2029,13 @@ public class ManagerNew : MonoBehaviour
 
     /// <summary>
     /// Restarts the main stat bar animation and zeroes the upgrade sliders so they animate again on
-    /// the next upgrade visit. The repair countdown is not cancelled here.
+    /// the next upgrade visit. The repair countdown and dot cycle are cancelled here, so opening the
+    /// screen again starts them once, from 100.
     /// </summary>
     public void MaintainCanvasClose()
     {
+        CancelInvoke("maintainslidercontroller");
+        CancelInvoke("CarMaintainSliderRepairText");
         InvokeRepeating("cardetailsliderController", carDetailSliderTime, carDetailSliderRepeatRate);
         MaintainCanvas.enabled = false;
         MainCanvas.enabled = true;
