@@ -207,9 +207,19 @@ public class ManagerNew : MonoBehaviour
             
     }
 
+    /// <summary>
+    /// Pays the free coins once the rewarded video has been watched to the end; a skipped or
+    /// failed video pays nothing.
+    /// </summary>
     void AdCallbackhanler(ShowResult result)
     {
-
+        if (result == ShowResult.Finished)
+        {
+            // The balance is read back from PlayerPrefs instead of TotalNumberOfCoins, so the text
+            // shows the stored value even if the field is stale.
+            PlayerPrefs.SetInt("coins", PlayerPrefs.GetInt("coins") + 150);
+            TotalCoinsText.text = PlayerPrefs.GetInt("coins").ToString();
+        }
     }
 
     public void RequestAd()
@@ -227,19 +237,15 @@ public class ManagerNew : MonoBehaviour
     }
     
     /// <summary>
-    /// The 150 coins are credited as soon as Show is called, whatever the ad result.
-    /// AdCallbackhanler is empty, so the result is never checked. Hiding FreeCoins blocks a second
-    /// claim until Update shows it again, which only happens while checkforadLoad is true.
+    /// The 150 coins are credited by AdCallbackhanler when the ad reports its result. Hiding
+    /// FreeCoins blocks a second claim until Update shows it again, which only happens while
+    /// checkforadLoad is true.
     /// </summary>
     public void FreeCoinsGet()
     {
         ShowOptions showOpt = new ShowOptions();
         showOpt.resultCallback = AdCallbackhanler;
         Advertisement.Show("rewardedVideo", showOpt);
-        // The balance is read back from PlayerPrefs instead of TotalNumberOfCoins, so the text
-        // shows the stored value even if the field is stale.
-        PlayerPrefs.SetInt("coins", PlayerPrefs.GetInt("coins") + 150);
-        TotalCoinsText.text = PlayerPrefs.GetInt("coins").ToString();
         FreeCoins.SetActive(false);
     }
 
