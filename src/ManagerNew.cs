@@ -1939,8 +1939,17 @@ public class ManagerNew : MonoBehaviour
 
     public void ExitGameConfirm()
     {
-        ShowAd();
-        Application.Quit();
+        // The game quits once the ad is over, so the ad is seen; with no ad ready it quits at once.
+        ShowOptions showOpt = new ShowOptions();
+        showOpt.resultCallback = result => Application.Quit();
+        if (Advertisement.IsReady())
+        {
+            Advertisement.Show(showOpt);
+        }
+        else
+        {
+            Application.Quit();
+        }
     }
 
     public void ExitGameDecline()

@@ -42,6 +42,11 @@ namespace UnityEngine.Advertisements
             Show("default placement", null);
         }
 
+        public static void Show(ShowOptions options)
+        {
+            Show("default placement", options);
+        }
+
         public static void Show(string placementId, ShowOptions options)
         {
             Console.WriteLine("Ad shown: " + placementId);
