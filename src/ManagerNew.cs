@@ -194,10 +194,6 @@ public class ManagerNew : MonoBehaviour
 
         if (checkforadLoad)
         {
-            // The options object built here is never passed to Advertisement.Show, so it has no
-            // effect on the readiness check.
-            ShowOptions showOpt = new ShowOptions();
-            showOpt.resultCallback = AdCallbackhanler;
             if (Advertisement.IsReady("rewardedVideo"))
             {
                 FreeCoins.SetActive(true);
