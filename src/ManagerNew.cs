@@ -1977,7 +1977,7 @@ public class ManagerNew : MonoBehaviour
         CarRepairText.text = "00:50:00";
         CarRepairStatus.text = "Checking Health";
         InvokeRepeating("maintainslidercontroller", carDetailSliderTime / 8, carDetailSliderRepeatRate / 4);
-        InvokeRepeating("CarMaintainSliderRepairText", (carDetailSliderTime), carDetailSliderRepeatRate);
+        InvokeRepeating("CarMaintainSliderRepairText", carDetailSliderTime, carDetailSliderRepeatRate);
         MainCanvas.enabled = false;
         MaintainCanvas.enabled = true;
         UpperBarCanvas.enabled = false;
@@ -2020,11 +2020,11 @@ public class ManagerNew : MonoBehaviour
             maintainSlider.value = maintainSlider.value - 1;
             if ((maintainSlider.value / 2) > 9)
             {
-                CarRepairText.text = "00:" + ((maintainSlider.value / 2)).ToString("f0") + ":00";
+                CarRepairText.text = "00:" + (maintainSlider.value / 2).ToString("f0") + ":00";
             }
             else
             {
-                CarRepairText.text = "00:0" + ((maintainSlider.value / 2)).ToString("f0") + ":00";
+                CarRepairText.text = "00:0" + (maintainSlider.value / 2).ToString("f0") + ":00";
             }
         }
 
